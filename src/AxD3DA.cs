@@ -252,9 +252,7 @@ namespace AxD3DALib
 		{
 			if (this.ocx == null)
 				throw new AxHost.InvalidActiveXStateException("SetPublicTool", AxHost.ActiveXInvokeKind.MethodInvoke);
-			short	_retVal = this.ocx.SetPublicTool(nTool);
-			return _retVal;
-
+			return this.ocx.SetPublicTool(nTool);
 		}  
 		/// <summary>
 		/// The argument is passed through unchanged. The wrapper does not check or restrict its
